@@ -1,7 +1,7 @@
 using System;
 using log4net.Config;
 using log4net;
-using Microsoft.Practices.Unity;
+using Unity;
 using Nova.Commons;
 using Northwind.Data;
 using Nova.Commons.Data;
@@ -9,10 +9,10 @@ using Nova.Commons.Web;
 using FluentNHibernate.Cfg;
 using FluentNHibernate;
 using System.Web.Mvc;
-using MvcContrib.Pagination;
 using Nova.Commons.Web.Infrastructure;
 using FluentNHibernate.Cfg.Db;
 using FluentNHibernate.Mapping;
+using FluentNHibernate.Conventions.Instances;
 using NHibernate.Cfg;
 using xVal;
 using System.Web.Routing;
@@ -81,9 +81,9 @@ namespace NorthwindApplication
                     var persistenceModel = new EntityPersistenceModel();
                     persistenceModel.AddEntityAssembly(typeof(Customer).Assembly);
                     persistenceModel.UseOverridesFromAssemblyOf<CustomerMap>();
-                    persistenceModel.ConventionDiscovery
+                    persistenceModel.Conventions
                         .Add(FluentNHibernate.Conventions.Helpers.ConventionBuilder.Class.Always(
-                            (IClassMap map) => map.WithTable(Inflector.Pluralize(((IClasslike)map).EntityType.Name))));
+                            (IClassInstance map) => map.Table(Inflector.Pluralize(map.EntityType.Name))));
                     m.AutoMappings.Add(persistenceModel);
                 }).BuildConfiguration();
 	    }

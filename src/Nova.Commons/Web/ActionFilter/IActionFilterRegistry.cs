@@ -1,0 +1,10 @@
+using System;
+
+namespace Nova.Commons.Web.ActionFilter
+{
+	public interface IActionFilterRegistry
+	{
+		void Add(ControllerCriteria[] criteria, Type filterType);
+		void Add(Type filterType);
+	}
+}

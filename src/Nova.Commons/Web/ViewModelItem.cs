@@ -1,0 +1,18 @@
+using System.Web.Mvc;
+
+namespace Nova.Commons.Web
+{
+	/// <summary>
+	/// Renders the action's view with itself as the model.
+	/// </summary>
+	public class ViewModelItem<T> : ViewResult
+	{
+		public T Item { get; set; }
+
+		public override void ExecuteResult(ControllerContext context)
+		{
+			this.ViewData.Model = this;
+			base.ExecuteResult(context);
+		}
+	}
+}
