@@ -32,7 +32,7 @@ sql "insert into Customers values ('LILAS', 'LILA-Supermercado', 'Venezuela'), (
 check "J9 customers of Venezuela" 'get /Customers/Index | tr -d "\n" | grep LILAS | grep -vq ALFKI'
 check "J10 create customer" 'get "/Customers/Create?companyName=Acme&assignedId=ACME1" | grep -q ACME1 && [ "$(sql "select CompanyName from Customers where Id = '"'ACME1'"'")" = Acme ]'
 for encoding in gzip deflate; do
-	check "J11 $encoding" 'get /Home/About --compressed -H "Accept-Encoding: $encoding" -i | tr -d "\r" | grep -q "^Content-Encoding: $encoding" && get /Home/About --compressed -H "Accept-Encoding: $encoding" | grep -q "About Northwind"'
+	check "J11 $encoding" 'get /Home/About --compressed -H "Accept-Encoding: $encoding" -i | tr -d "\r\n" | grep -q "Content-Encoding: $encoding.*About Northwind"'
 done
 check "J11 plain" '! get /Home/About -i | grep -qi "^Content-Encoding"'
 check "J12 favicon.ico" 'get /favicon.ico | grep -q "Requested URL: /favicon.ico"'
