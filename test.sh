@@ -18,24 +18,24 @@ for i in $(seq 60); do get /Home/About -f >/dev/null && break; sleep 2; done
 passed=0 failed=0
 check() { if eval "$2"; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAIL: $1"; fi; }
 
-check "J1 start" 'get /Home/About | grep -q "About Northwind"'
-check "J2 home pages" 'get / | grep -q "<h1>Northwind" && get /Home/Index | grep -q "<h1>Northwind" && get /Home/Login | grep -q "Log in"'
-check "J3 Default.aspx" 'get /Default.aspx | grep -q "<h1>Northwind"'
-check "J4 error view and log" 'get /Home/Throw -w %{http_code} | tr -d "\n" | grep -q "<h1>Error.*500$" && grep -q "ERROR A testing exception is thrown." App_Data/northwind.log'
-check "J5 anonymous admin" 'status /Admin/Index | grep -q "^302 .*/Home/Login?ReturnUrl=%2fAdmin%2fIndex"'
-check "J8 empty form" 'get /Categories/Create | grep -q "name=\"categoryName\""'
-check "J8 valid category" 'status /Categories/Create -d categoryName=Beverages | grep -q "^302 .*/Categories" && status /Categories/Create -d categoryName=Condiments >/dev/null && [ "$(sql "select count(*) from Categories")" = 2 ]'
-check "J8 empty name" 'get /Categories/Create -d categoryName= | grep -q "The CategoryName field is required." && [ "$(sql "select count(*) from Categories")" = 2 ]'
-check "J6 list categories" 'get /Categories/Index | tr -d "\n" | grep -q "1 Beverages.*2 Condiments"'
-check "J7 show category" 'get "/Categories/Show?id=2" | grep -q Condiments'
+check "start" 'get /Home/About | grep -q "About Northwind"'
+check "home pages" 'get / | grep -q "<h1>Northwind" && get /Home/Index | grep -q "<h1>Northwind" && get /Home/Login | grep -q "Log in"'
+check "Default.aspx hands over to MVC" 'get /Default.aspx | grep -q "<h1>Northwind"'
+check "error view and log" 'get /Home/Throw -w %{http_code} | tr -d "\n" | grep -q "<h1>Error.*500$" && grep -q "ERROR A testing exception is thrown." App_Data/northwind.log'
+check "anonymous admin" 'status /Admin/Index | grep -q "^302 .*/Home/Login?ReturnUrl=%2fAdmin%2fIndex"'
+check "empty category form" 'get /Categories/Create | grep -q "name=\"categoryName\""'
+check "valid category" 'status /Categories/Create -d categoryName=Beverages | grep -q "^302 .*/Categories" && status /Categories/Create -d categoryName=Condiments >/dev/null && [ "$(sql "select count(*) from Categories")" = 2 ]'
+check "category with an empty name" 'get /Categories/Create -d categoryName= | grep -q "The CategoryName field is required." && [ "$(sql "select count(*) from Categories")" = 2 ]'
+check "list categories" 'get /Categories/Index | tr -d "\n" | grep -q "1 Beverages.*2 Condiments"'
+check "show category" 'get "/Categories/Show?id=2" | grep -q Condiments'
 sql "insert into Customers values ('LILAS', 'LILA-Supermercado', 'Venezuela'), ('ALFKI', 'Alfreds Futterkiste', 'Germany')"
-check "J9 customers of Venezuela" 'get /Customers/Index | tr -d "\n" | grep LILAS | grep -vq ALFKI'
-check "J10 create customer" 'get "/Customers/Create?companyName=Acme&assignedId=ACME1" | grep -q ACME1 && [ "$(sql "select CompanyName from Customers where Id = '"'ACME1'"'")" = Acme ]'
+check "customers of Venezuela" 'get /Customers/Index | tr -d "\n" | grep LILAS | grep -vq ALFKI'
+check "create customer" 'get "/Customers/Create?companyName=Acme&assignedId=ACME1" | grep -q ACME1 && [ "$(sql "select CompanyName from Customers where Id = '"'ACME1'"'")" = Acme ]'
 for encoding in gzip deflate; do
-	check "J11 $encoding" 'get /Home/About --compressed -H "Accept-Encoding: $encoding" -i | tr -d "\r\n" | grep -q "Content-Encoding: $encoding.*About Northwind"'
+	check "$encoding compression" 'get /Home/About --compressed -H "Accept-Encoding: $encoding" -i | tr -d "\r\n" | grep -q "Content-Encoding: $encoding.*About Northwind"'
 done
-check "J11 plain" '! get /Home/About -i | grep -qi "^Content-Encoding"'
-check "J12 favicon.ico" 'get /favicon.ico | grep -q "Requested URL: /favicon.ico"'
+check "plain without Accept-Encoding" '! get /Home/About -i | grep -qi "^Content-Encoding"'
+check "favicon.ico" 'get /favicon.ico | grep -q "Requested URL: /favicon.ico"'
 
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]
